@@ -69,6 +69,10 @@ namespace GenericHid
                     Directory.CreateDirectory(dPath);
                     CopyFolder(sPath, dPath);                 
                 }
+                else if (!File.Exists(dPath + "\\" + lanName))
+                {
+                    File.Copy(sPath + "\\" + lanName, dPath + "\\" + lanName);
+                }
                 lanFilePath = UserLanFolderDir + "\\" + lanName;
 
             }

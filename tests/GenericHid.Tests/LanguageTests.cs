@@ -32,6 +32,10 @@ namespace GenericHid.Tests
             Assert.Equal(" Advanced feature", lan.LanADFeature);
             Assert.StartsWith("Make sure the mouse", lan.LanWarning);
             Assert.True(File.Exists(Path.Combine(lan.UserLanFolderDir, "English.xml")));
+
+            File.Delete(Path.Combine(lan.UserLanFolderDir, "English.xml"));
+            lan.SetLanguage();
+            Assert.Equal(79, lan.liCurrentLan.Count);
         }
 
         [Fact]
