@@ -343,7 +343,6 @@ namespace GenericHid
                     Point mousePos = Control.MousePosition;
                     mousePos.Offset(mouseOffset.X, mouseOffset.Y);
                     this.Location = mousePos;
-                    Point advancetem = this.Location;
                     //吸附效果
                     if (this.Location.X - FrmMain.FrmMy.Location.X > 471 && this.Location.X - FrmMain.FrmMy.Location.X< 473)
                     {

@@ -33,7 +33,6 @@ namespace GenericHid
                 fi.CopyTo(dPath + "\\" + fi.Name, true);
             }
 
-            DirectoryInfo destdir = new DirectoryInfo(dPath);
             DirectoryInfo[] dirinfo = dir.GetDirectories();
             foreach (DirectoryInfo childDir in dirinfo)
             {
@@ -289,7 +288,7 @@ namespace GenericHid
         public string LanQQScreenshots = "Screenshots";
         public string LanWarning = "Make sure the mouse is connected to USB port, after that you can start working. Thanks!";
 
-        public string LanFolderDir = Application.StartupPath.ToString() + "\\DataFile" + "\\LanguageFile";
+        public string LanFolderDir = Application.StartupPath + "\\DataFile" + "\\LanguageFile";
         public string UserLanFolderDir = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + 
                 @"\m800BWDriver\LanguageFile";
 
