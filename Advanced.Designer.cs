@@ -29,8 +29,8 @@ namespace GenericHid
             this.chkSleep = new System.Windows.Forms.CheckBox();
             this.btnStarStop = new System.Windows.Forms.Button();
             this.picBoxLabel = new System.Windows.Forms.PictureBox();
-            this.label1 = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
+            this.lbaSetup = new System.Windows.Forms.Label();
+            this.lbaByTime = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.picBoxLabel)).BeginInit();
             this.SuspendLayout();
             // 
@@ -172,30 +172,30 @@ namespace GenericHid
             this.picBoxLabel.TabIndex = 6;
             this.picBoxLabel.TabStop = false;
             // 
-            // label1
+            // lbaSetup
             // 
-            this.label1.BackColor = System.Drawing.Color.Transparent;
-            this.label1.Font = new System.Drawing.Font("Arial", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.ForeColor = System.Drawing.Color.White;
-            this.label1.Location = new System.Drawing.Point(32, 4);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(187, 40);
-            this.label1.TabIndex = 7;
-            this.label1.Text = "label1";
-            this.label1.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.label1.Visible = false;
+            this.lbaSetup.BackColor = System.Drawing.Color.Transparent;
+            this.lbaSetup.Font = new System.Drawing.Font("Arial", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbaSetup.ForeColor = System.Drawing.Color.White;
+            this.lbaSetup.Location = new System.Drawing.Point(32, 4);
+            this.lbaSetup.Name = "lbaSetup";
+            this.lbaSetup.Size = new System.Drawing.Size(187, 40);
+            this.lbaSetup.TabIndex = 7;
+            this.lbaSetup.Text = "label1";
+            this.lbaSetup.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.lbaSetup.Visible = false;
             // 
-            // label2
+            // lbaByTime
             // 
-            this.label2.BackColor = System.Drawing.Color.Transparent;
-            this.label2.Font = new System.Drawing.Font("Arial", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label2.ForeColor = System.Drawing.Color.White;
-            this.label2.Location = new System.Drawing.Point(157, 60);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(62, 33);
-            this.label2.TabIndex = 8;
-            this.label2.Text = "label2";
-            this.label2.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+            this.lbaByTime.BackColor = System.Drawing.Color.Transparent;
+            this.lbaByTime.Font = new System.Drawing.Font("Arial", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbaByTime.ForeColor = System.Drawing.Color.White;
+            this.lbaByTime.Location = new System.Drawing.Point(157, 60);
+            this.lbaByTime.Name = "lbaByTime";
+            this.lbaByTime.Size = new System.Drawing.Size(62, 33);
+            this.lbaByTime.TabIndex = 8;
+            this.lbaByTime.Text = "label2";
+            this.lbaByTime.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             // 
             // Advanced
             // 
@@ -203,8 +203,8 @@ namespace GenericHid
             this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
             this.ClientSize = new System.Drawing.Size(225, 361);
             this.ControlBox = false;
-            this.Controls.Add(this.label2);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lbaByTime);
+            this.Controls.Add(this.lbaSetup);
             this.Controls.Add(this.picBoxLabel);
             this.Controls.Add(this.lbaAdFuction);
             this.Controls.Add(this.chkSleep);
@@ -248,7 +248,7 @@ namespace GenericHid
         private System.Windows.Forms.Button btnStarStop;
         public System.Windows.Forms.CheckBox chkSleep;
         private System.Windows.Forms.PictureBox picBoxLabel;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label lbaSetup;
+        private System.Windows.Forms.Label lbaByTime;
     }
 }

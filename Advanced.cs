@@ -95,8 +95,8 @@ namespace GenericHid
         // 语言转换
         private void LanguageName()
         {
-            this.label1.Text = lan.LanSetupADFeature;
-            this.label2.Text = lan.LanByTime;
+            this.lbaSetup.Text = lan.LanSetupADFeature;
+            this.lbaByTime.Text = lan.LanByTime;
             this.btnStarStop.Text = lan.LanStart;
             this.lbaBasic.Text = lan.LanBasicComm;
             this.lbaExOrder.Text = lan.LanAddiComm;

@@ -9,7 +9,7 @@ namespace GenericHid
 
         [DllImport("kernel32.dll", CharSet = CharSet.Auto, SetLastError = true)]
         internal static extern int FormatMessage
-            (int dwFlags, ref long lpSource, int dwMessageId, int dwLanguageZId, String lpBuffer, int nSize, int Arguments);
+            (int dwFlags, ref long lpSource, int dwMessageId, int dwLanguageId, String lpBuffer, int nSize, int Arguments);
 
         internal string ResultOfAPICall( string functionName )
         {
